@@ -55,7 +55,7 @@ namespace MicronIOLibConverter
 
         public void UpdateFirmwareMode3(byte[] image, int mode)
         {
-            if (dpt || image == null || image.Length == 0)
+            if (dpt || image.Length == 0)
             {
                 throw new InvalidOperationException("The drive refuses the download.");
             }
