@@ -42,11 +42,16 @@ namespace WindowsUpdateTool
                     else if (driveSelection == (int)Constants.eligibilityCodes.ELIGIBLE)
                     {
                         // The firmware download is bracketed by dptSwitch(false) and
-                        // dptSwitch(true), so the second call is skipped whenever the update
-                        // throws.
+                        // dptSwitch(true), and the switch is restored even when the update throws.
                         object_drive.dptSwitch(false);
-                        object_drive.UpdateFirmwareMode3(Properties.Resources.firmwareBuffer, 6);
-                        object_drive.dptSwitch(true);
+                        try
+                        {
+                            object_drive.UpdateFirmwareMode3(Properties.Resources.firmwareBuffer, 6);
+                        }
+                        finally
+                        {
+                            object_drive.dptSwitch(true);
+                        }
                         updatableDrives.Add(object_drive);
                     }
                 }
