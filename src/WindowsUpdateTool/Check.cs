@@ -25,9 +25,9 @@ namespace WindowsUpdateTool
                 drives.Add(new mIDriveReference(mMicronIOLib.getDriveAt(driveIndex)));
             }
 
-            foreach (mIDriveReference object_drive in drives)
+            foreach (mIDriveReference drive in drives)
             {
-                int driveSelection = object_drive.isNotEligible(Properties.Settings.Default.ProductFamily, Properties.Settings.Default.CustomerID, Properties.Settings.Default.firmwareVersion, false, false, Properties.Settings.Default.TCGdrive);
+                int driveSelection = drive.isNotEligible(Properties.Settings.Default.ProductFamily, Properties.Settings.Default.CustomerID, Properties.Settings.Default.firmwareVersion, false, false, Properties.Settings.Default.TCGdrive);
                 // A locked drive stops the scan at once, and the result is reported as
                 // NO_DRIVES_FOUND no matter what the other drives would have returned.
                 if (driveSelection == (int)Constants.eligibilityCodes.TCG_LOCKED)
@@ -36,7 +36,7 @@ namespace WindowsUpdateTool
                 }
                 else if (driveSelection == (int)Constants.eligibilityCodes.ELIGIBLE)
                 {
-                    updatableDrives.Add(object_drive);
+                    updatableDrives.Add(drive);
                 }
             }
 

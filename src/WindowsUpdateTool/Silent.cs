@@ -28,11 +28,11 @@ namespace WindowsUpdateTool
                     drives.Add(new mIDriveReference(mMicronIOLib.getDriveAt(driveIndex)));
                 }
 
-                foreach (mIDriveReference object_drive in drives)
+                foreach (mIDriveReference drive in drives)
                 {
                     // Any return value other than ELIGIBLE or TCG_LOCKED leaves the drive
                     // untouched and uncounted.
-                    int driveSelection = object_drive.isNotEligible(Properties.Settings.Default.ProductFamily, Properties.Settings.Default.CustomerID, Properties.Settings.Default.firmwareVersion, false, false, Properties.Settings.Default.TCGdrive);
+                    int driveSelection = drive.isNotEligible(Properties.Settings.Default.ProductFamily, Properties.Settings.Default.CustomerID, Properties.Settings.Default.firmwareVersion, false, false, Properties.Settings.Default.TCGdrive);
                     // A single locked drive ends the whole scan as NO_DRIVES_FOUND, even when
                     // drives earlier in the list were already updated.
                     if (driveSelection == (int)Constants.eligibilityCodes.TCG_LOCKED)
@@ -43,16 +43,16 @@ namespace WindowsUpdateTool
                     {
                         // The firmware download is bracketed by dptSwitch(false) and
                         // dptSwitch(true), and the switch is restored even when the update throws.
-                        object_drive.dptSwitch(false);
+                        drive.dptSwitch(false);
                         try
                         {
-                            object_drive.UpdateFirmwareMode3(Properties.Resources.firmwareBuffer, 6);
+                            drive.UpdateFirmwareMode3(Properties.Resources.firmwareBuffer, 6);
                         }
                         finally
                         {
-                            object_drive.dptSwitch(true);
+                            drive.dptSwitch(true);
                         }
-                        updatableDrives.Add(object_drive);
+                        updatableDrives.Add(drive);
                     }
                 }
 
